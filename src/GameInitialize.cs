@@ -1,11 +1,13 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using Steamworks;
 
 public class GameInitialize : MonoBehaviour {
 	public const string SaveFolder = "sasasa";
 
 	public static void LanguageInitialize(){
 		if(SteamManager.Initialized){
+			Lang = SteamApps.GetCurrentGameLanguage() == "japanese" ? Language.ja : Language.en;
 		}
 	}
 

@@ -23,4 +23,23 @@ public class StaticTests {
 
 		Assert.Throws<FileNotFoundException>(() => go.SetTexture("missing.png"));
 	}
+
+	[Fact]
+	public void LanguageInitializeTakesTheSteamLanguageAndTheSaveFolderFollows() {
+		SteamManager.Initialized = true;
+		Steamworks.SteamApps.CurrentGameLanguage = "english";
+		GameInitialize.LanguageInitialize();
+		Assert.Equal(GameInitialize.Language.en, GameInitialize.Lang);
+		Assert.Equal(Application.persistentDataPath + "/EN", GameInitialize.getDataDirectory());
+
+		Steamworks.SteamApps.CurrentGameLanguage = "japanese";
+		GameInitialize.LanguageInitialize();
+		Assert.Equal(GameInitialize.Language.ja, GameInitialize.Lang);
+		Assert.Equal(Application.persistentDataPath, GameInitialize.getDataDirectory());
+
+		SteamManager.Initialized = false;
+		Steamworks.SteamApps.CurrentGameLanguage = "english";
+		GameInitialize.LanguageInitialize();
+		Assert.Equal(GameInitialize.Language.ja, GameInitialize.Lang);
+	}
 }
