@@ -117,11 +117,9 @@ namespace UnityEngine {
 		}
 	}
 	public class Sprite {
-		public Texture2D texture { get; private set; }
 		public Rect rect { get; private set; }
-		public Vector2 pivot { get; private set; }
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) {
-			return new Sprite { texture = texture, rect = rect, pivot = pivot };
+			return new Sprite { rect = rect };
 		}
 	}
 
