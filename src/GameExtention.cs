@@ -136,11 +136,8 @@ public static class GameExtention{
     public static void SetLayer(this Transform arg, int sortingOrder, string layerName = "Default") {
         // Only descendants are changed, never arg's own renderer. Children without a Renderer are
         // still walked for their own children.
-        foreach (object prim in arg) {
-            Transform t = null;
-            if (prim is Transform) {
-                t = (Transform)prim;
-            } else {
+        foreach (object child in arg) {
+            if (!(child is Transform t)) {
                 continue;
             }
             Renderer r;
